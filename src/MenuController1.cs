@@ -884,18 +884,18 @@ public class MenuController1 : MonoBehaviour
 
     private void BackMap()
     {
-        // The zero check runs before the decrement. The previous button therefore hides on a press
-        // made at map 0, not on the press that reaches map 0.
-        if (mapIndex == 0)
-        {
-            prevButton.SetActive(false);
-        }
         if (mapIndex > 0)
         {
             Maps[mapIndex].SetActive(false);
             Maps[mapIndex - 1].SetActive(true);
             mapIndex--;
 
+        }
+        // The zero check runs after the decrement, so the press that reaches map 0 hides the
+        // previous button.
+        if (mapIndex == 0)
+        {
+            prevButton.SetActive(false);
         }
         // After any back step the index is below 7, so the next button is always restored here.
         if (mapIndex < 7)
