@@ -956,10 +956,11 @@ public class MenuController1 : MonoBehaviour
     private void ShowGamePlay()
     {
         ButtonClick();
+        // HideLevel first clears an entry left on by a previous opening, so only one Levels entry
+        // is switched on.
+        HideLevel();
         levelGui.SetActive(true);
         LeftPannel.SetActive(false);
-        // Only one Levels entry is switched on, and none is switched off. HideLevel must run first
-        // to clear an entry left on by a previous opening.
         switch (mapIndex)
         {
             case 0:

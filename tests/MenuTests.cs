@@ -188,6 +188,8 @@ public class MenuTests
         Assert.True(Active("levelGui") && Active("Levels[2]") && !Active("Levels[0]") && !Active("LeftPannel"));
         Send("Menu", "LevelSelectionBackBtn");
         Assert.True(!Active("levelGui") && Active("LeftPannel"));
+        Send("Menu", "ShowMapGui", "BackMap", "HideMapGui", "ShowGamePlay");
+        Assert.True(Active("Levels[0]") && !Active("Levels[2]"));
     }
 
     [Fact]
