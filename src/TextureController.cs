@@ -53,24 +53,20 @@ public class TextureController : MonoBehaviour {
             // Returning from Settings always reopens campaign 1, whichever campaign was shown
             // before.
             Compaign1Controller.compaingSelected = 1;
-            compaign1Animation LevelScene = compaign1Levels.GetComponent<compaign1Animation>();
-            LevelScene.loadAnimation();
+            compaign1Levels.GetComponent<compaign1Animation>().loadAnimation();
         }
 
         if (GetComponent<GUITexture>().name == "Settings"){
             texturestate = 2;
             // Only the selected campaign's animation stops; values outside 1 to 3 stop none.
             if (Compaign1Controller.compaingSelected == 1){
-                compaign1Animation link = compaign1Levels.GetComponent<compaign1Animation>();
-                link.stopanimation();
+                compaign1Levels.GetComponent<compaign1Animation>().stopanimation();
             }
             else if (Compaign1Controller.compaingSelected == 2){
-                compaign2Animation link = compaign2Levels.GetComponent<compaign2Animation>();
-                link.stopanimation();
+                compaign2Levels.GetComponent<compaign2Animation>().stopanimation();
             }
             else if (Compaign1Controller.compaingSelected == 3){
-                compaign3Animation link = compaign3Levels.GetComponent<compaign3Animation>();
-                link.stopanimation();
+                compaign3Levels.GetComponent<compaign3Animation>().stopanimation();
             }
         }
     }
@@ -85,8 +81,7 @@ public class TextureController : MonoBehaviour {
         {
             texturestate = 1;
             Compaign1Controller.compaingSelected = 1;
-            compaign1Animation LevelScene = compaign1Levels.GetComponent<compaign1Animation>();
-            LevelScene.loadAnimation();
+            compaign1Levels.GetComponent<compaign1Animation>().loadAnimation();
         }
 
         if(GetComponent<GUITexture>().name == "Settings")
@@ -94,18 +89,15 @@ public class TextureController : MonoBehaviour {
             texturestate = 2;
             if(Compaign1Controller.compaingSelected == 1)
             {
-                compaign1Animation link = compaign1Levels.GetComponent<compaign1Animation>();
-                link.stopanimation();
+                compaign1Levels.GetComponent<compaign1Animation>().stopanimation();
             }
             else if (Compaign1Controller.compaingSelected == 2)
             {
-                compaign2Animation link = compaign2Levels.GetComponent<compaign2Animation>();
-                link.stopanimation();
+                compaign2Levels.GetComponent<compaign2Animation>().stopanimation();
             }
             else if (Compaign1Controller.compaingSelected == 3)
             {
-                compaign3Animation link = compaign3Levels.GetComponent<compaign3Animation>();
-                link.stopanimation();
+                compaign3Levels.GetComponent<compaign3Animation>().stopanimation();
             }
         }
     }
