@@ -1,8 +1,6 @@
 using UnityEngine;
 
 public class TextureController2 : MonoBehaviour {
-	public TextureController2() {}
-
 	/// <summary>
 	/// Opens the privacy policy page in the system browser when clicked.
 	/// </summary>
